@@ -77,19 +77,20 @@ namespace TreeView_DocView
             // The extension test ignores case and surrounding spaces, so "Report.DocX" counts as
             // Word.
             string extn = Path.GetExtension(selectedDocPath).TrimStart('.').Trim().ToUpper();
-            // Preview URLs always use http and the "/target/" path, whatever scheme or folder
-            // served the page.
-            string src = "http://" + Request.Url.Authority + "/target/";
+            // Preview URLs use the scheme and application folder that served the page.
+            string src = Request.Url.GetLeftPart(UriPartial.Authority) + ResolveUrl("~/target/");
             //Checking the file type is doc or docx
             if (extn == "DOCX" || extn == "DOC")
             {
-                // Output name keeps only the text before the first dot, so "q1.v2.docx" becomes
-                // "q1.html"; two files sharing that prefix overwrite each other's HTML.
-                objWordXLS.WordToHTML(convertedDocPath + fileName, convertedDocPath + fileName.Split('.')[0] + ".html");
+                // Output name is the whole file name plus ".html", so "q1.v2.docx" becomes
+                // "q1.v2.docx.html" and no two files share one.
+                objWordXLS.WordToHTML(convertedDocPath + fileName, convertedDocPath + fileName + ".html");
                 // The frame source is set only when conversion reports OK; on failure the frame
-                // keeps its previous document.
+                // shows Error.jpg.
                 if (objWordXLS.Status == WordXLS.StatusType.OK)
-                    docPreview.Attributes["src"] = src + fileName.Split('.')[0] + ".html";
+                    docPreview.Attributes["src"] = src + fileName + ".html";
+                else
+                    docPreview.Attributes["src"] = src + "Error.jpg";
             }
             else
             {
@@ -97,9 +98,11 @@ namespace TreeView_DocView
                 if (extn == "XLS" || extn == "XLSX")
                 {
                     objWordXLS.ExcelToHTML(convertedDocPath + fileName,
-                    convertedDocPath + fileName.Split('.')[0] + ".html");
+                    convertedDocPath + fileName + ".html");
                     if (objWordXLS.Status == WordXLS.StatusType.OK)
-                        docPreview.Attributes["src"] = src + fileName.Split('.')[0] + ".html";
+                        docPreview.Attributes["src"] = src + fileName + ".html";
+                    else
+                        docPreview.Attributes["src"] = src + "Error.jpg";
                 }
                 else
                 {
